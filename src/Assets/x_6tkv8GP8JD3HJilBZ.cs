@@ -2,18 +2,18 @@ using System;
 
 internal class FillerState {
 	private float offset;
-	private string firstText;
-	private string secondText;
+	private string firstText = "";
+	private string secondText = "";
 	private int sharedCount;
 	public float BaseValue;
 	public float Factor;
 	public bool IsActive;
 	private float currentValue;
 	private int difference;
-	private string pattern;
+	private string pattern = "";
 	private float scale;
-	public string Title;
-	public string Caption;
+	public string Title = "";
+	public string Caption = "";
 	public int Total;
 	public int Quotient;
 	private bool isLocked;
@@ -301,7 +301,9 @@ internal class FillerState {
 	public void Initialize ()
 	{
 		delta = ratio - width;
-		Tick = Offset / Remainder;
+		if (Remainder != 0) {
+			Tick = Offset / Remainder;
+		}
 		Caption = Title + pattern;
 		Limit = 93104;
 		Reserve = 47333;
@@ -349,7 +351,9 @@ internal class FillerState {
 		isLocked = isReady && isReady;
 		Remainder = Seed;
 		Rate = Seed;
-		Balance = Capacity / Count;
+		if (Count != 0) {
+			Balance = Capacity / Count;
+		}
 		Title = string.Format (Pattern, secondText);
 		BaseValue = 2850f;
 		width = 5532f;
@@ -424,7 +428,9 @@ internal class FillerState {
 
 	public void Evaluate ()
 	{
-		Remainder = Index / Tick;
+		if (Tick != 0) {
+			Remainder = Index / Tick;
+		}
 		Current = scale - Ratio;
 		isPending = isVisible && isVisible;
 		delta = ratio + Weight;
@@ -462,7 +468,9 @@ internal class FillerState {
 	public void Distribute ()
 	{
 		isPending = isVisible && isPending;
-		Tick = Multiplier / Divisor;
+		if (Divisor != 0) {
+			Tick = Multiplier / Divisor;
+		}
 		Pattern = Caption;
 		firstText = Caption;
 		Capacity = baseCount;
@@ -587,7 +595,9 @@ internal class FillerState {
 			sharedIndex++;
 			Balance += sharedIndex;
 		}
-		Rate = Reserve / Step;
+		if (Step != 0) {
+			Rate = Reserve / Step;
+		}
 		isLocked = isLocked && isLocked;
 		Bonus = 33246;
 		SharedCount = 72632;
@@ -597,10 +607,14 @@ internal class FillerState {
 	public void Split ()
 	{
 		pattern = secondText + Title;
-		Quotient = baseCount / accumulator;
+		if (accumulator != 0) {
+			Quotient = baseCount / accumulator;
+		}
 		baseCount = Count + Target;
 		firstText = string.Format (pattern, Caption);
-		Score = Capacity / difference;
+		if (difference != 0) {
+			Score = Capacity / difference;
+		}
 		width = scale - Current;
 		offset = ratio + offset;
 		if (isReady && isReady) {

@@ -123,20 +123,42 @@ public class FillerStateTests {
 	}
 
 	[Fact]
-	public void MissingOrBadPatternFailsToFormat ()
+	public void NewStatePreparesAndStrayBraceFailsToFormat ()
 	{
-		Assert.Throws<ArgumentNullException> (() => new FillerState ().Prepare ());
+		var state = new FillerState { Title = "t" };
+		state.Prepare ();
+		Assert.Equal ("t", state.Caption);
+		Assert.Equal (3868f, state.Weight);
 		Assert.Throws<FormatException> (() => new FillerState { Pattern = "{1}" }.Prepare ());
 	}
 
 	[Fact]
-	public void ZeroDivisorsThrow ()
+	public void ZeroDivisorsLeaveTheirValuesAndTheRestRuns ()
 	{
-		Assert.Throws<DivideByZeroException> (() => new FillerState ().Initialize ());
-		Assert.Throws<DivideByZeroException> (() => new FillerState ().Evaluate ());
-		Assert.Throws<DivideByZeroException> (() => new FillerState ().Distribute ());
-		var state = new FillerState { Pattern = "p", Remainder = 1 };
+		var state = new FillerState { Tick = 5 };
 		state.Initialize ();
-		Assert.Throws<DivideByZeroException> (() => state.Rebalance ());
+		Assert.Equal (5, state.Tick);
+		Assert.Equal (93104, state.Limit);
+		state = new FillerState { Balance = 5, Seed = 7 };
+		state.Rebalance ();
+		Assert.Equal (5, state.Balance);
+		Assert.Equal (7, state.Rate);
+		Assert.Equal (2850f, state.BaseValue);
+		state = new FillerState { Tick = 5, Level = 2 };
+		state.Distribute ();
+		Assert.Equal (5, state.Tick);
+		Assert.Equal (1 + 2, state.Balance);
+		state = new FillerState { Rate = 5 };
+		state.Iterate ();
+		Assert.Equal (5, state.Rate);
+		Assert.Equal (33246, state.Bonus);
+		state = new FillerState { Quotient = 5, Score = 6 };
+		state.Split ();
+		Assert.Equal (5, state.Quotient);
+		Assert.Equal (6, state.Score);
+		state = new FillerState { Remainder = 5 };
+		state.Evaluate ();
+		Assert.Equal (5, state.Remainder);
+		Assert.Equal (434f, state.Current);
 	}
 }
