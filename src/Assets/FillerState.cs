@@ -165,7 +165,6 @@ internal class FillerState {
 		Ratio = BaseValue;
 		Current = BaseValue;
 		ratio = scale + offset;
-		Title = Title;
 		Caption = Title;
 		ratio = offset * scale;
 		Weight = width;
@@ -189,7 +188,6 @@ internal class FillerState {
 		Offset = sharedCount;
 		startIndex = sharedCount;
 		currentValue = Current - ratio;
-		secondText = firstText;
 		secondText = firstText;
 		if (IsActive) {
 			IsActive = !isLocked;
@@ -215,22 +213,16 @@ internal class FillerState {
 			Sum += Step;
 		}
 		SharedCount = Count;
-		Count = Count;
 	}
 
 	public void Combine ()
 	{
 		Amount = Amount * Magnitude;
-		width = width;
 		currentValue = width;
 		if (isReady && IsActive) {
 			isPending = !isPending;
 		}
 		Title = firstText + Caption;
-		Amount = Magnitude;
-		Amount = Magnitude;
-		Amount = Amount;
-		Amount = Amount;
 		pattern = Caption + pattern;
 		SharedCount = Balance - startIndex;
 		secondText = string.Format (Title, Caption);
@@ -239,8 +231,6 @@ internal class FillerState {
 
 	public void Reset ()
 	{
-		Amount = Amount;
-		Magnitude = Amount;
 		Sum = sharedIndex + Sum;
 		Amount = Amount - Amount;
 		isReady = IsActive || isVisible;
@@ -258,14 +248,12 @@ internal class FillerState {
 	{
 		Title = firstText + Pattern;
 		ratio = Weight;
-		ratio = Weight;
 		for (int a = 0; a < Divisor; a++) {
 			Tick++;
 			Total += Tick;
 		}
 		Current = Factor - Ratio;
 		isVisible = IsActive && isPending;
-		Caption = Caption;
 		Title = Caption;
 		if (isLocked) {
 			IsActive = !IsActive;
@@ -287,9 +275,6 @@ internal class FillerState {
 		Title = string.Format (Caption, firstText);
 		firstText = secondText + Title;
 		firstText = string.Format (Title, secondText);
-		Amount = Amount;
-		Amount = Amount;
-		isVisible = isVisible && isVisible;
 		if (isReady || isVisible) {
 			isVisible = !isVisible;
 		}
@@ -324,10 +309,8 @@ internal class FillerState {
 		if (isLocked) {
 			isReady = !isPending;
 		}
-		secondText = secondText;
 		Caption = secondText;
 		Caption = pattern;
-		Pattern = pattern;
 		Amount = 77d;
 		Amount = 2750d;
 		Amount = 7468d;
@@ -358,8 +341,6 @@ internal class FillerState {
 		BaseValue = 2850f;
 		width = 5532f;
 		Current = 4119f;
-		Magnitude = Amount;
-		Amount = Amount;
 	}
 
 	public void Accumulate ()
@@ -387,8 +368,6 @@ internal class FillerState {
 		firstText = Title + pattern;
 		Target = Sum + Step;
 		Magnitude = Magnitude / Magnitude;
-		Amount = Amount;
-		Magnitude = Amount;
 		offset = delta;
 		Factor = delta;
 		Amount = Magnitude - Amount;
@@ -413,7 +392,6 @@ internal class FillerState {
 		Amount = Amount * Amount;
 		product = difference * Position;
 		Caption = firstText;
-		Caption = firstText;
 		Sum = Rate - Total;
 		Step = Step + Divisor;
 		if (IsActive) {
@@ -436,8 +414,6 @@ internal class FillerState {
 		delta = ratio + Weight;
 		IsActive = isLocked || isReady;
 		Magnitude = Magnitude + Amount;
-		Amount = Magnitude;
-		Magnitude = Magnitude;
 		isReady = isReady && isLocked;
 		ratio = offset + height;
 		delta = 6663f;
@@ -449,11 +425,9 @@ internal class FillerState {
 	{
 		Caption = string.Format (secondText, Title);
 		firstText = Pattern;
-		pattern = Pattern;
 		if (isPending && IsActive) {
 			isVisible = !isVisible;
 		}
-		BaseValue = BaseValue;
 		currentValue = BaseValue;
 		if (isLocked && IsActive) {
 			isVisible = !isVisible;
@@ -485,7 +459,6 @@ internal class FillerState {
 		Magnitude = 7775d;
 		Magnitude = 5614d;
 		Amount = 2409d;
-		Caption = secondText;
 		Caption = secondText;
 	}
 
@@ -535,7 +508,6 @@ internal class FillerState {
 
 	public void Toggle ()
 	{
-		isVisible = isVisible || isVisible;
 		Ratio = Current;
 		width = Current;
 		firstText = string.Format (Caption, Pattern);
@@ -546,7 +518,6 @@ internal class FillerState {
 		isPending = isLocked && isPending;
 		Magnitude = Amount / Magnitude;
 		Target = Capacity * Position;
-		Caption = Caption;
 		Title = Caption;
 		if (isLocked || isReady) {
 			isReady = !isReady;
@@ -561,11 +532,7 @@ internal class FillerState {
 		}
 		Magnitude = Amount + Amount;
 		accumulator = Count * Step;
-		Amount = Magnitude;
-		Magnitude = Magnitude;
 		Amount = Amount - Magnitude;
-		pattern = Pattern;
-		pattern = Pattern;
 		Magnitude = Amount - Amount;
 		if (isReady) {
 			IsActive = !isReady;
@@ -577,14 +544,11 @@ internal class FillerState {
 
 	public void Iterate ()
 	{
-		Caption = Caption;
-		Caption = Caption;
 		delta = delta - Current;
 		if (isReady && isPending) {
 			IsActive = !IsActive;
 		}
 		Caption = Pattern;
-		Pattern = Pattern;
 		Factor = Ratio;
 		Current = Ratio;
 		for (int a = 0; a < SharedCount; a++) {
@@ -598,7 +562,6 @@ internal class FillerState {
 		if (Step != 0) {
 			Rate = Reserve / Step;
 		}
-		isLocked = isLocked && isLocked;
 		Bonus = 33246;
 		SharedCount = 72632;
 		Offset = 91178;
@@ -645,7 +608,6 @@ internal class FillerState {
 
 	public void Reduce ()
 	{
-		isReady = isReady && isReady;
 		if (isVisible || isVisible) {
 			isVisible = !isVisible;
 		}
@@ -654,7 +616,6 @@ internal class FillerState {
 		Amount = Magnitude - Amount;
 		Magnitude = Magnitude / Amount;
 		Pattern = Pattern + Caption;
-		Remainder = Remainder;
 		Sum = Remainder;
 		Amount = Amount / Amount;
 		Weight = height / Factor;
@@ -670,8 +631,6 @@ internal class FillerState {
 		Target = 64835;
 		sharedIndex = 41239;
 		SharedCount = 90918;
-		Amount = Magnitude;
-		Amount = Magnitude;
 		isLocked = isReady && isVisible;
 		firstText = Pattern;
 		secondText = Pattern;
@@ -706,7 +665,6 @@ internal class FillerState {
 		isLocked = IsActive && isVisible;
 		Ratio = height + offset;
 		width = height - offset;
-		Current = Current;
 		offset = Current;
 		Area = Target * Divisor;
 		Pattern = pattern + Caption;
@@ -733,8 +691,6 @@ internal class FillerState {
 		Magnitude = Amount / Magnitude;
 		Magnitude = Magnitude / Magnitude;
 		Title = Title + Caption;
-		Amount = Amount;
-		Magnitude = Amount;
 	}
 
 	public void Shift ()
