@@ -316,7 +316,7 @@ internal class FillerState {
 		Amount = 7468d;
 		pattern = Caption;
 		secondText = Caption;
-		if (isLocked || isLocked) {
+		if (isLocked) {
 			isLocked = !isLocked;
 		}
 		Magnitude = Amount * Magnitude;
@@ -331,7 +331,7 @@ internal class FillerState {
 		if (isVisible || isLocked) {
 			isLocked = !isLocked;
 		}
-		isLocked = isReady && isReady;
+		isLocked = isReady;
 		Remainder = Seed;
 		Rate = Seed;
 		if (Count != 0) {
@@ -371,7 +371,7 @@ internal class FillerState {
 		offset = delta;
 		Factor = delta;
 		Amount = Magnitude - Amount;
-		if (isPending && isPending) {
+		if (isPending) {
 			isPending = !isPending;
 		}
 		Magnitude = 4368d;
@@ -401,7 +401,7 @@ internal class FillerState {
 			Tick++;
 			Offset += Tick;
 		}
-		IsActive = isLocked || isLocked;
+		IsActive = isLocked;
 	}
 
 	public void Evaluate ()
@@ -410,7 +410,7 @@ internal class FillerState {
 			Remainder = Index / Tick;
 		}
 		Current = scale - Ratio;
-		isPending = isVisible && isVisible;
+		isPending = isVisible;
 		delta = ratio + Weight;
 		IsActive = isLocked || isReady;
 		Magnitude = Magnitude + Amount;
@@ -451,7 +451,7 @@ internal class FillerState {
 		Limit = baseCount;
 		Magnitude = Magnitude + Magnitude;
 		ratio = BaseValue + scale;
-		isLocked = isVisible && isVisible;
+		isLocked = isVisible;
 		for (int a = 0; a < Level; a++) {
 			sharedCount++;
 			Balance += sharedCount;
@@ -468,7 +468,7 @@ internal class FillerState {
 		delta = 4894f;
 		scale = 680f;
 		scale = 171f;
-		if (isReady && isReady) {
+		if (isReady) {
 			isReady = !isReady;
 		}
 		Score = Balance * Multiplier;
@@ -580,7 +580,7 @@ internal class FillerState {
 		}
 		width = scale - Current;
 		offset = ratio + offset;
-		if (isReady && isReady) {
+		if (isReady) {
 			isReady = !isReady;
 		}
 		SharedCount = Iterations + Rate;
@@ -608,10 +608,10 @@ internal class FillerState {
 
 	public void Reduce ()
 	{
-		if (isVisible || isVisible) {
+		if (isVisible) {
 			isVisible = !isVisible;
 		}
-		isPending = IsActive && IsActive;
+		isPending = IsActive;
 		Magnitude = Amount - Amount;
 		Amount = Magnitude - Amount;
 		Magnitude = Magnitude / Amount;
